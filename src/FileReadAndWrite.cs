@@ -41,8 +41,7 @@ public class FileReadAndWrite : MonoBehaviour {
         string[] arr = bindata.text.Split("\n"[0]);
         Dictionary<float, int> dictArr = new Dictionary<float, int>();
        
-        // The last split piece is skipped, so the line after the final newline is never parsed.
-        for (int i = 0; i < arr.Length-1; i++)
+        for (int i = 0; i < arr.Length; i++)
         {
             string[] s = arr[i].Split('_');
             // Lines without an underscore are ignored; a repeated key throws from Add.
