@@ -19,7 +19,7 @@ public class HideInInspector : Attribute
 
 public struct Vector3
 {
-    public float x, y, z;
+    public float z;
 }
 
 public class Transform
