@@ -39,27 +39,27 @@ public class PvpManager : Singleton2Mono<PvpManager>
         string s = "name";
         if (num == 0)
         {
-            string s_A = nameList.arr_a[Random.Range(0, nameList.arr_a.Count)].ToString();
-            string s_B = nameList.arr_b[Random.Range(0, nameList.arr_b.Count)].ToString();
-            string s_C = nameList.arr_c[Random.Range(0, nameList.arr_c.Count)].ToString();
+            string s_A = nameList.arr_a[Random.Range(0, nameList.arr_a.Count)];
+            string s_B = nameList.arr_b[Random.Range(0, nameList.arr_b.Count)];
+            string s_C = nameList.arr_c[Random.Range(0, nameList.arr_c.Count)];
             s = s_A + s_B + s_C;
         }
         else if (num == 1)
         {
-            string s_A = nameList.arr_a[Random.Range(0, nameList.arr_a.Count)].ToString();
-            string s_D = nameList.arr_d[Random.Range(0, nameList.arr_d.Count)].ToString();
+            string s_A = nameList.arr_a[Random.Range(0, nameList.arr_a.Count)];
+            string s_D = nameList.arr_d[Random.Range(0, nameList.arr_d.Count)];
             s = s_A + s_D;
         }
         else if (num == 2)
         {
-            string s_B = nameList.arr_b[Random.Range(0, nameList.arr_b.Count)].ToString();
-            string s_C = nameList.arr_c[Random.Range(0, nameList.arr_c.Count)].ToString();
+            string s_B = nameList.arr_b[Random.Range(0, nameList.arr_b.Count)];
+            string s_C = nameList.arr_c[Random.Range(0, nameList.arr_c.Count)];
             s = s_B + s_C;
         }
         else if (num == 3)
         {
-            string s_B = nameList.arr_b[Random.Range(0, nameList.arr_b.Count)].ToString();
-            string s_D = nameList.arr_d[Random.Range(0, nameList.arr_d.Count)].ToString();
+            string s_B = nameList.arr_b[Random.Range(0, nameList.arr_b.Count)];
+            string s_D = nameList.arr_d[Random.Range(0, nameList.arr_d.Count)];
             s = s_B + s_D;
         }
         return s;
