@@ -67,8 +67,8 @@ public class PvpManager : Singleton2Mono<PvpManager>
     void Start()
     {  
         // nameList stays null until Start runs, so RandomName called earlier throws.
-        TextAsset bindata1 = Resources.Load<TextAsset>("Name/name");
-        nameList = JsonMapper.ToObject<NameList>(bindata1.text);
+        TextAsset bindata = Resources.Load<TextAsset>("Name/name");
+        nameList = JsonMapper.ToObject<NameList>(bindata.text);
         
     }
     /// <summary>
